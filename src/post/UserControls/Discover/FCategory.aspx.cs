@@ -1,8 +1,29 @@
 using System;
+using System.Data;
+using System.Linq;
+
+using QuasaLia.WADAL;
+using QuasaLia.WAModel.ViewModels;
 
 public partial class Discover_FCategory : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        this.repeaterUpdate.DataSource = DbHelperSQL.Query("SELECT * FROM ProjectUpdate NATURAL JOIN Project NATURAL JOIN Category NATURAL JOIN City ORDER BY UpdateID DESC")
+            .AsEnumerable().Select(dr => new UpdateViewModel
+            {
+                ProjectId = (int)dr["ProjectID"],
+                ProjectName = (string)dr["ProjectName"],
+                CategoryDesc = (string)dr["CategoryName"],
+                Location = (string)dr["CityName"],
+                ProjectOwnerId = (int)dr["UserID"],
+                Sequence = (int)dr["Sequence"],
+                UpdateTitle = (string)dr["UpdateTitle"],
+                UpdateContent = (string)dr["UpdateContent"],
+                ShowContentBrief = true,
+                OnlyBacker = (bool)dr["OnlyBacker"]
+            });
+        this.repeaterUpdate.DataBind();
+
     }
 }
