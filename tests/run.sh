@@ -18,6 +18,7 @@ t "the start page answers 200" '^HTTP/1.1 200'
 t "cities by project count" '北京\(3\).*广州\(2\).*上海\(1\)'
 t "updates newest first, a public one's summary and links" '录音开始.*支持者专享.*P20144100140x105.jpg.*ProjectID=1">智能水杯.*>硬件<.*>北京<.*ProjectID=1&amp;tab=update">样品完成.*>进展a{248}\.\.\.<.*>阅读更多'
 t "a backers-only update signed out" '仅对支持者可见，<a [^>]*href="../Project/BackProject.aspx\?ProjectID=1">开始' '量产日期'
+t "each company's logo" 'src="logo1.png".*src="logo2.png"'
 form=$(grep -Eo '__(VIEWSTATE|EVENTVALIDATION)" value="[^"]*' <<<"$page" | sed 's/" value="/=/; s/^/--data-urlencode /')
 search() { get $B $form --data-urlencode "searchPanel\$txtSearchProjectName=$1"; }
 search '  cup '

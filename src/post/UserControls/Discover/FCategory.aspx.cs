@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 
 using QuasaLia.WADAL;
+using QuasaLia.WAModel.Common;
 using QuasaLia.WAModel.ViewModels;
 
 public partial class Discover_FCategory : System.Web.UI.Page
@@ -25,5 +26,8 @@ public partial class Discover_FCategory : System.Web.UI.Page
             });
         this.repeaterUpdate.DataBind();
 
+        this.repeaterCompany.DataSource = DbHelperSQL.Query("SELECT * FROM Company").AsEnumerable()
+            .Select(dr => new Company { CompanyID = (int)dr["CompanyID"], SquareLogoPhoto = (string)dr["SquareLogoPhoto"] });
+        this.repeaterCompany.DataBind();
     }
 }
