@@ -10,6 +10,10 @@ public partial class Discover_FCategory : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack)
+        {
+            return;
+        }
         this.repeaterUpdate.DataSource = DbHelperSQL.Query("SELECT * FROM ProjectUpdate NATURAL JOIN Project NATURAL JOIN Category NATURAL JOIN City ORDER BY UpdateID DESC")
             .AsEnumerable().Select(dr => new UpdateViewModel
             {
