@@ -99,7 +99,7 @@ public partial class Discover_UserControls_UCSearhPanel : System.Web.UI.UserCont
         }
         QuasaLia.WAModel.Common.Category cModel = categoryDAL.GetModel(int.Parse(dr["CategoryID"].ToString()));
 
-        if (cModel.ParentCategoryID != null && (cModel.ParentCategoryID != 0 || cModel.ParentCategoryID == null))
+        if (cModel.ParentCategoryID != null && cModel.ParentCategoryID != 0)
         {
             hyl.Style.Add("margin-left", "15px;");
         }
